@@ -37,9 +37,7 @@ namespace UnityEngine
         // the physics' report that obj touched other
         public static void Collide(GameObject obj, GameObject other)
         {
-            foreach (Component c in obj.components.ToArray())
-                if (c is MonoBehaviour script)
-                    Call(script, "OnCollisionEnter", new Collision { transform = other.transform });
+            obj.Send("OnCollisionEnter", new Collision { transform = other.transform });
         }
 
         public static void Clear()

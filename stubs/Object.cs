@@ -52,9 +52,15 @@ namespace UnityEngine
 
         public void SendMessage(string methodName)
         {
+            this.Send(methodName);
+        }
+
+        // calls the method on each script on the object, found by name
+        internal void Send(string methodName, params object[] args)
+        {
             foreach (Component c in this.components.ToArray())
                 if (c is MonoBehaviour script)
-                    Engine.Call(script, methodName);
+                    Engine.Call(script, methodName, args);
         }
 
         internal void Destroy()
