@@ -19,11 +19,11 @@ public static class Round
         Shooter.scoreMultiples = multiplier;
         Shooter.total_throw_ball = throws;
         PlayerPrefs.SetInt("sound", sound ? 1 : 0);
-        Build(sceneNo);
-        Engine.Frame(FrameSeconds);
+        Load(sceneNo);
     }
 
-    public static void Build(int sceneNo)
+    // builds the level as Unity loads a scene, then plays its first frame
+    private static void Load(int sceneNo)
     {
         Engine.Clear();
         Round.sceneNo = sceneNo;
@@ -73,6 +73,7 @@ public static class Round
         GameObject effect = new GameObject("effect");
         new GameObject("spark").transform.parent = effect.transform;
         effect.AddComponent<TimedObjectDestructor>().detachChildren = true;
+        Engine.Frame(FrameSeconds);
     }
 
     public static void Step(string line)
@@ -110,10 +111,7 @@ public static class Round
         }
         Engine.Frame(FrameSeconds);
         if (Application.levelToLoad != null)
-        {
-            Build(sceneNo);
-            Engine.Frame(FrameSeconds);
-        }
+            Load(sceneNo);
     }
 
     public static string Show()
