@@ -32,7 +32,7 @@ public class TriggerZone : MonoBehaviour
             this.is_fall_down_from_table = true;
             score.total_can_falldown++;
             score.scores += Shooter.scoreMultiples;
-            GameObject.Find("score_board").gameObject.SendMessage("showscore");
+            GameObject.Find("score_board").SendMessage("showscore");
         }
         if (this.is_scene_start_with_slow_motion_timer) {
             Time.timeScale = 0.25f;

@@ -27,8 +27,6 @@ namespace UnityEngine
             Engine.scene.Add(this);
         }
 
-        public GameObject gameObject { get { return this; } }
-
         public static GameObject Find(string name)
         {
             return Engine.scene.Find(o => o.name == name);
