@@ -49,10 +49,8 @@ public class setscores : MonoBehaviour
             }
         }
         // process the mouse click
-        Ray ray;
-        ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+        Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
         RaycastHit hitInfo;
-        hitInfo = new RaycastHit();
         if (Physics.Raycast(ray.origin, ray.direction, out hitInfo)) {
             if (Input.GetButtonDown("Fire1")) {
                 // if click the try again button the point will be cleared, and the game will reset
