@@ -44,7 +44,7 @@ public class setscores : MonoBehaviour
             else if ((this.waittimer > 0.5f) && (this.waittimer <= 1)) {
                 this.tryAgain_texture.material.mainTexture = this.tryagain_selector[1];
             }
-            else if ((this.waittimer > 1)) {
+            else if (this.waittimer > 1) {
                 this.waittimer = 0;
             }
         }
@@ -54,7 +54,7 @@ public class setscores : MonoBehaviour
         if (Physics.Raycast(ray.origin, ray.direction, out hitInfo)) {
             if (Input.GetButtonDown("Fire1")) {
                 // if click the try again button the point will be cleared, and the game will reset
-                if ((hitInfo.collider.tag == "tryagain")) {
+                if (hitInfo.collider.tag == "tryagain") {
                     Application.LoadLevel(this.scene_name);
                     score.total_can_falldown = 0;
                     score.scores = 0;
@@ -65,7 +65,7 @@ public class setscores : MonoBehaviour
                     Debug.Log("send");
                 }
                 // goto facebook page
-                if ((hitInfo.collider.tag == "FB")) {
+                if (hitInfo.collider.tag == "FB") {
                     Application.OpenURL("https://www.facebook.com/samplegames/");
                 }
             }
@@ -77,10 +77,10 @@ public class setscores : MonoBehaviour
     }
     
     public virtual void best_score_show() {
-        this.best_score = PlayerPrefs.GetInt(("BestScore" + this.sceneNo));
-        if ((score.scores > this.best_score)) {
+        this.best_score = PlayerPrefs.GetInt("BestScore" + this.sceneNo);
+        if (score.scores > this.best_score) {
             this.best_score = score.scores;
-            PlayerPrefs.SetInt(("BestScore" + this.sceneNo), this.best_score);
+            PlayerPrefs.SetInt("BestScore" + this.sceneNo, this.best_score);
         }
         setscores.scores = this.best_score;
         // split the score into digits
@@ -141,12 +141,12 @@ public class setscores : MonoBehaviour
     }
     
     public virtual void totalscore_show() {
-        this.total_score = PlayerPrefs.GetInt(("Total Score" + this.sceneNo));
-        PlayerPrefs.SetInt(("Total Score" + this.sceneNo), (this.total_score + score.scores));
-        this.total_score = PlayerPrefs.GetInt(("Total Score" + this.sceneNo));
-        if ((this.total_score >= 9999)) {
-            PlayerPrefs.SetInt(("Total Score" + this.sceneNo), 9999);
-            this.total_score = PlayerPrefs.GetInt(("Total Score" + this.sceneNo));
+        this.total_score = PlayerPrefs.GetInt("Total Score" + this.sceneNo);
+        PlayerPrefs.SetInt("Total Score" + this.sceneNo, (this.total_score + score.scores));
+        this.total_score = PlayerPrefs.GetInt("Total Score" + this.sceneNo);
+        if (this.total_score >= 9999) {
+            PlayerPrefs.SetInt("Total Score" + this.sceneNo, 9999);
+            this.total_score = PlayerPrefs.GetInt("Total Score" + this.sceneNo);
         }
         this.best_score = this.total_score;
         if (this.best_score <= 9) {

@@ -28,7 +28,7 @@ public class TriggerZone : MonoBehaviour
     
     public virtual void Update() {
         // if the object fall down from table the score will update
-        if (!((this.transform.position.y > -15)) && !this.is_fall_down_from_table) {
+        if (!(this.transform.position.y > -15) && !this.is_fall_down_from_table) {
             this.is_fall_down_from_table = true;
             score.total_can_falldown++;
             score.scores += Shooter.scoreMultiples;
@@ -54,23 +54,23 @@ public class TriggerZone : MonoBehaviour
             this.is_collide_with_ground = true;
         }
         // play launch ball sound
-        if ((col.transform.tag == "launcher")) {
+        if (col.transform.tag == "launcher") {
             if (this.is_sound_on) {
                 this.GetComponent<AudioSource>().PlayOneShot(this.SoundCollisionWithball);
             }
             // slow motion when hit on the 5th throw
-            if ((Shooter.total_throw_ball == 5)) {
+            if (Shooter.total_throw_ball == 5) {
                 this.is_scene_start_with_slow_motion_timer = true;
             }
         }
     }
     
     public virtual void set_total_score() {
-        this.total_score = PlayerPrefs.GetInt(("Total Score" + currentSceneno));
-        PlayerPrefs.SetInt(("Total Score" + currentSceneno), (this.total_score + score.scores));
-        this.total_score = PlayerPrefs.GetInt(("Total Score" + currentSceneno));
-        if ((this.total_score >= 9999)) {
-            PlayerPrefs.SetInt(("Total Score" + currentSceneno), 9999);
+        this.total_score = PlayerPrefs.GetInt("Total Score" + currentSceneno);
+        PlayerPrefs.SetInt("Total Score" + currentSceneno, (this.total_score + score.scores));
+        this.total_score = PlayerPrefs.GetInt("Total Score" + currentSceneno);
+        if (this.total_score >= 9999) {
+            PlayerPrefs.SetInt("Total Score" + currentSceneno, 9999);
         }
     }
 }
