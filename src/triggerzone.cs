@@ -14,7 +14,7 @@ public class TriggerZone : MonoBehaviour
     private bool is_sound_on;
     [NonSerialized]
     public static int currentSceneno;
-    private bool is_scene_start_with_slow_motion_timer;
+    private bool is_slow_motion_on;
     private float waittimer;
     
     public virtual void Start() {
@@ -34,12 +34,12 @@ public class TriggerZone : MonoBehaviour
             score.scores += Shooter.scoreMultiples;
             GameObject.Find("score_board").SendMessage("showscore");
         }
-        if (this.is_scene_start_with_slow_motion_timer) {
+        if (this.is_slow_motion_on) {
             Time.timeScale = 0.25f;
             this.waittimer += Time.deltaTime;
             if (this.waittimer >= 0.5f) {
                 Time.timeScale = 1;
-                this.is_scene_start_with_slow_motion_timer = false;
+                this.is_slow_motion_on = false;
                 this.waittimer = 0;
             }
         }
@@ -60,7 +60,7 @@ public class TriggerZone : MonoBehaviour
             }
             // slow motion when hit on the 5th throw
             if (Shooter.total_throw_ball == 5) {
-                this.is_scene_start_with_slow_motion_timer = true;
+                this.is_slow_motion_on = true;
             }
         }
     }
