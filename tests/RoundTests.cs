@@ -1,4 +1,4 @@
-// Each job of shared/JOBS.md through the scripts, on the scene that example/ builds, then the rules they rest on.
+// What each script does on the scene that example/ builds, one round at a time, then the rules they rest on.
 using System.Linq;
 using UnityEngine;
 using Xunit;
